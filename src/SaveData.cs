@@ -12,13 +12,15 @@ public class SaveData : MonoBehaviour {
 
 	/// <summary>Reads back what SaveObj wrote, when it exists.</summary>
 	public void Awake () {
-		if (File.Exists (FilePath ("Stickers"))) {
-			SaveSticker = System.Array.ConvertAll (File.ReadAllText (FilePath ("Stickers")).Split (','), int.Parse);
+		string stickers = FilePath ("Stickers");
+		if (File.Exists (stickers)) {
+			SaveSticker = System.Array.ConvertAll (File.ReadAllText (stickers).Split (','), int.Parse);
 			for (int i = 0; i < SaveSticker.Length; i++)
 				GlobalData.BuyBool [i] = SaveSticker [i] == 1;
 		}
-		if (File.Exists (FilePath ("Money")))
-			GlobalData.Score = int.Parse (File.ReadAllText (FilePath ("Money")));
+		string money = FilePath ("Money");
+		if (File.Exists (money))
+			GlobalData.Score = int.Parse (File.ReadAllText (money));
 	}
 
 	/// <summary>"Stickers" writes SaveSticker, "Money" writes GlobalData.Score.</summary>
